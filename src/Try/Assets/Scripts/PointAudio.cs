@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class PointAudio : MonoBehaviour
+{
+    public AudioSource points;
+    public AudioClip myclip;
+    void Start()
+    {
+        points = GetComponent<AudioSource>();
+        points.clip = myclip;
+    }
+
+    void onTriggerEnter(Collider other)
+    {
+        points.Play();
+    }
+
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class Quit : MonoBehaviour
+{
+    public void DidQuit()
+    {
+        PlayerPrefs.SetInt("Player Score", 0);
+        Application.Quit();
+    }
+}
