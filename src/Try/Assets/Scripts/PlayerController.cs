@@ -21,11 +21,11 @@ public class PlayerController : MonoBehaviour
     {
         rb = GetComponent<Rigidbody>();
         WinText.text = "";
-        SetCountText();
         gameover = 0;
         score = PlayerPrefs.GetInt("Player Score");
         levelover = 0;
         obstcount = 8;
+        SetCountText();
         points = GetComponent<AudioSource>();
         LevelText.text = "Level: " + (nextlev-1).ToString();
     }
