@@ -15,7 +15,7 @@ for (string line; (line = Console.ReadLine()) != null;)
     float.TryParse(words[^1], out Input.vertical);
     Input.mouseDown = line == "click";
     Send("FixedUpdate");
-    if (words[0] == "touch" && GameObject.Find(words[1]) is GameObject other)
+    if (words[0] == "touch" && GameObject.Find(words[^1]) is GameObject other)
         GameObject.Find("Player")?.SendMessage("OnTriggerEnter", other.GetComponent<Collider>());
     Send("Update");
     MonoBehaviour.routines.RemoveAll(routine => !routine.MoveNext());
