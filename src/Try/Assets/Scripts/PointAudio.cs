@@ -10,7 +10,7 @@ public class PointAudio : MonoBehaviour
         points.clip = myclip;
     }
 
-    void onTriggerEnter(Collider other)
+    void OnTriggerEnter(Collider other)
     {
         points.Play();
     }
