@@ -11,12 +11,12 @@ public class SplashScreen : MonoBehaviour
 
     public void LoadLevel(int levelindex)
     {
-        StartCoroutine(LoadScreen1(levelindex));
+        StartCoroutine(LoadScreen(levelindex));
         GameObject label = GameObject.Find("Button");
-        string text = label.GetComponentInChildren<Text>().text = "Loading";
+        label.GetComponentInChildren<Text>().text = "Loading";
     }
 
-    IEnumerator LoadScreen1 (int levelindex)
+    IEnumerator LoadScreen (int levelindex)
 
     {
         AsyncOperation operation = SceneManager.LoadSceneAsync(levelindex);
