@@ -42,7 +42,7 @@ public class PlayerController : MonoBehaviour
     }
     void Update()
     {
-        if(gameover == 1 && gameover == 1 &&Input.GetMouseButtonDown(0)) 
+        if(gameover == 1 &&Input.GetMouseButtonDown(0)) 
         {
             SceneManager.LoadScene(0);
         }
